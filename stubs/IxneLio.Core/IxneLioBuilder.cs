@@ -38,7 +38,7 @@ namespace IxneLio.Core
         public ServiceProvider Build()
         {
             var configured = new HashSet<Type>();
-            foreach (var module in _modules.ToList())
+            foreach (var module in _modules)
             {
                 Configure(module, configured);
             }
