@@ -50,7 +50,8 @@ public sealed class CmsQueryTests : IDisposable
             new CmsNavigation { Id = 1, PageId = 1, AdultId = 0, Weighting = 5 },
             new CmsNavigation { Id = 2, PageId = 2, AdultId = 0, Weighting = 1 },
             new CmsNavigation { Id = 3, PageId = 3, AdultId = 0, Weighting = 0 },
-            new CmsNavigation { Id = 4, PageId = 4, AdultId = 9, Weighting = 0 });
+            new CmsNavigation { Id = 4, PageId = 4, AdultId = 9, Weighting = 0 },
+            new CmsNavigation { Id = 5, PageId = 1, AdultId = 0, Weighting = 3 });
         db.CmsOptions.AddRange(
             new CmsOption { Id = 1, Title = "b", TypeId = 2 },
             new CmsOption { Id = 2, Title = "a", TypeId = 2 },
@@ -116,8 +117,8 @@ public sealed class CmsQueryTests : IDisposable
     public async Task GetNavigationsByParentQuery_DropsInactivePagesAndLoadsPage()
     {
         var entries = await Send(new GetNavigationsByParentQuery(0));
-        Assert.Equal([2, 1], entries.Select(n => n.Id));
-        Assert.Equal(["About", "Home"], entries.Select(n => n.Page!.Title));
+        Assert.Equal([2, 5, 1], entries.Select(n => n.Id));
+        Assert.Equal(["About", "Home", "Home"], entries.Select(n => n.Page!.Title));
     }
 
     [Fact]

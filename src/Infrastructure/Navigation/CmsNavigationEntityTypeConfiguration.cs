@@ -25,10 +25,10 @@ namespace IxneLio.CMS.Infrastructure.Navigation
 			builder.Property(e => e.Weighting)
 				.HasColumnName("weighting");
 
-			// A one-to-one link to a page through pageId. Restrict blocks deleting a page while a
-			// navigation entry still points to it.
-			builder.HasOne<CmsPage>(e => e.Page).WithOne()
-				.HasForeignKey<CmsNavigation>(e => e.PageId)
+			// A many-to-one link to a page through pageId, so several entries may share a page.
+			// Restrict blocks deleting a page while a navigation entry still points to it.
+			builder.HasOne<CmsPage>(e => e.Page).WithMany()
+				.HasForeignKey(e => e.PageId)
 				.OnDelete(DeleteBehavior.Restrict);
 		}
 	}
