@@ -19,7 +19,7 @@ namespace IxneLio.CMS.Application.Pages.Queries
 
         public async Task<CmsPage> Handle(GetHomePageQuery request, CancellationToken cancellationToken)
         {
-            var spec = new HomePageSpecifcation(request.ShowHidden);
+            var spec = new HomePageSpecification(request.ShowHidden);
             // FirstOrDefaultAsync can return null when no page matches, even though the declared
             // type is not nullable.
             return await _repository.FirstOrDefaultAsync(spec);

@@ -7,9 +7,9 @@ namespace IxneLio.CMS.Domain.Pages.Specifications
     /// Selects home pages, oldest first by DateAdded, so FirstOrDefault picks the earliest added
     /// one when several are flagged.
     /// </summary>
-    public class HomePageSpecifcation : ISpecification<CmsPage>
+    public class HomePageSpecification : ISpecification<CmsPage>
     {
-        public HomePageSpecifcation(bool showHidden)
+        public HomePageSpecification(bool showHidden)
         {
             // A page with IsHomePage null never matches; showHidden true also admits inactive
             // pages.
