@@ -13,7 +13,7 @@ namespace IxneLio.CMS.Application.Pages.Queries
         public bool ShowHidden { get; } = showHidden;
     }
 
-    public class GetHomePageQueryQueryHandler(ICmsPageRepository repository) : IQueryHandler<GetHomePageQuery, CmsPage>
+    public class GetHomePageQueryHandler(ICmsPageRepository repository) : IQueryHandler<GetHomePageQuery, CmsPage>
     {
         private readonly ICmsPageRepository _repository = repository;
 
