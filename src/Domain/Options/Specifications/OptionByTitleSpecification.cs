@@ -1,4 +1,5 @@
 using IxneLio.Core.Domain;
+using System.Linq.Expressions;
 
 namespace IxneLio.CMS.Domain.Options.Specifications
 {
@@ -15,11 +16,11 @@ namespace IxneLio.CMS.Domain.Options.Specifications
             Criteria = o => o.Title == title;
         }
 
-        public System.Linq.Expressions.Expression<System.Func<CmsOption, bool>> Criteria { get; }
+        public Expression<Func<CmsOption, bool>> Criteria { get; }
 
-        public string[] Includes => System.Array.Empty<string>();
+        public string[] Includes => [];
 
-        public System.Func<System.Linq.IQueryable<CmsOption>, System.Linq.IOrderedQueryable<CmsOption>> OrderBy { get; }
+        public Func<IQueryable<CmsOption>, IOrderedQueryable<CmsOption>> OrderBy { get; }
 
         public int? Skip { get; }
 

@@ -1,5 +1,5 @@
-using System.Linq;
 using IxneLio.Core.Domain;
+using System.Linq.Expressions;
 
 namespace IxneLio.CMS.Domain.Pages.Specifications
 {
@@ -17,11 +17,11 @@ namespace IxneLio.CMS.Domain.Pages.Specifications
             OrderBy = q => q.OrderBy(p => p.DateAdded);
         }
 
-        public System.Linq.Expressions.Expression<System.Func<CmsPage, bool>> Criteria { get; }
+        public Expression<Func<CmsPage, bool>> Criteria { get; }
 
-        public string[] Includes => System.Array.Empty<string>();
+        public string[] Includes => [];
 
-        public System.Func<IQueryable<CmsPage>, IOrderedQueryable<CmsPage>> OrderBy { get; }
+        public Func<IQueryable<CmsPage>, IOrderedQueryable<CmsPage>> OrderBy { get; }
 
         public int? Skip { get; }
 

@@ -1,4 +1,5 @@
 using IxneLio.Core.Domain;
+using System.Linq.Expressions;
 
 namespace IxneLio.CMS.Domain.Pages.Specifications
 {
@@ -14,11 +15,11 @@ namespace IxneLio.CMS.Domain.Pages.Specifications
             Criteria = p => p.Id == id && (showHidden || p.IsActive == true);
         }
 
-        public System.Linq.Expressions.Expression<System.Func<CmsPage, bool>> Criteria { get; }
+        public Expression<Func<CmsPage, bool>> Criteria { get; }
 
-        public string[] Includes => System.Array.Empty<string>();
+        public string[] Includes => [];
 
-        public System.Func<System.Linq.IQueryable<CmsPage>, System.Linq.IOrderedQueryable<CmsPage>> OrderBy { get; }
+        public Func<IQueryable<CmsPage>, IOrderedQueryable<CmsPage>> OrderBy { get; }
 
         public int? Skip { get; }
 
