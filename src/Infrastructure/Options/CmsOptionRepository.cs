@@ -7,9 +7,9 @@ namespace IxneLio.CMS.Infrastructure.Options;
 
 public class CmsOptionRepository : ICmsOptionRepository
 {
-	private readonly IxneLio.CMS.Infrastructure.ICmsContext context;
+	private readonly ICmsContext context;
 
-	public CmsOptionRepository(IxneLio.CMS.Infrastructure.ICmsContext context)
+	public CmsOptionRepository(ICmsContext context)
 	{
 		this.context = context;
 	}

@@ -7,9 +7,9 @@ namespace IxneLio.CMS.Infrastructure.Pages;
 
 public class CmsPageRepository : ICmsPageRepository
 {
-	private readonly IxneLio.CMS.Infrastructure.ICmsContext context;
+	private readonly ICmsContext context;
 
-	public CmsPageRepository(IxneLio.CMS.Infrastructure.ICmsContext context)
+	public CmsPageRepository(ICmsContext context)
 	{
 		this.context = context;
 	}
