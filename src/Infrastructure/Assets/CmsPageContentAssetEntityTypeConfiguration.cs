@@ -25,7 +25,7 @@ namespace IxneLio.CMS.Infrastructure.Assets
             // The column holds a short flag: true is written as 1, false as 0 and null stays null.
             // On read only 1 becomes true, so any other non-null value such as 2 reads as false.
             builder.Property(e => e.IsVisible).HasColumnName("isVisible").HasConversion(
-                v => v == null ? (short?)null : (short?)(v.Value ? 1 : 0),
+                v => v == null ? null : (short?)(v.Value ? 1 : 0),
                 v => v == null ? null : v.Value == 1);
             builder.Property(e => e.LinkUrl).HasColumnName("linkURL").HasMaxLength(255);
             builder.Property(e => e.AssetType).HasColumnName("assetType");
